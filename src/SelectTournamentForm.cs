@@ -187,7 +187,6 @@ namespace FTKiosk
       // 
       // butLogo
       // 
-      this.butLogo.DialogResult   = System.Windows.Forms.DialogResult.OK;
       resources.ApplyResources(this.butLogo, "butLogo");
       this.butLogo.Name           = "butLogo";
       this.butLogo.UseVisualStyleBackColor = true;

@@ -26,10 +26,6 @@ namespace FTKiosk.Forms
         [FTPreference("Messages", "EntryIssueSubMessage")]
         static string s_subMessage = "Please speak with the person at the registration desk";
 
-        /// <summary>
-        /// This shares its preference key with PaymentIssueScreen, so changing it also changes that
-        /// screen's hold time.
-        /// </summary>
         [FTPreference("HoldTimes", "EntryIssueScreen")]
         static int s_timeoutSeconds = 3;
 

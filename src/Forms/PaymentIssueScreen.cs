@@ -15,11 +15,7 @@ namespace FTKiosk.Forms
         [FTPreference("Messages", "PaymentIssueSubMessage")]
         static string s_subMessage = "Please speak with the person at the registration desk";
 
-        /// <summary>
-        /// This uses the same "EntryIssueScreen" hold-time key as EntryIssueScreen, so one
-        /// preference sets both screens. Only the built-in defaults differ.
-        /// </summary>
-        [FTPreference("HoldTimes", "EntryIssueScreen")]
+        [FTPreference("HoldTimes", "PaymentIssueScreen")]
         static int s_timeoutSeconds = 4;
 
         public PaymentIssueScreen() : base()
