@@ -22,6 +22,9 @@ namespace FTKiosk
                     if( stream != null )
                     {
                         System.Media.SoundPlayer p = new System.Media.SoundPlayer(stream);
+                        // Loaded here, before the stream is closed: Mono's Play reads it later on
+                        // another thread.
+                        p.Load();
                         p.Play();
                     }
                 }
