@@ -28,10 +28,37 @@ namespace KioskTests
         /// <summary>The kiosk's data folder, as the last run set it.</summary>
         public static string AppDataPath { get; private set; }
 
-        public static string ConfigFile { get { return Path.Combine(AppDataPath, "FTKiosk.cfg"); } }
+        /// <summary>
+        /// The preferences file in the data folder that the kiosk picks, where the machine's own file
+        /// is kept aside while a run uses it.
+        /// </summary>
+        private static readonly string ConfigFile = DataFolder();
+
+        /// <summary>
+        /// The preferences that the next run starts from (null for no file), and after a run, those
+        /// that it left. Each test starts from none.
+        /// </summary>
+        public static string Config { get; set; }
+
+        private static string DataFolder()
+        {
+            Version ver = typeof(FTKiosk.MainForm).Assembly.GetName().Version;
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                string.Format("Fencing Time v{0}.{1} Kiosk", ver.Major, ver.Minor));
+            try
+            {
+                Directory.CreateDirectory(folder);
+            }
+            catch( Exception )
+            {
+                folder = AppDomain.CurrentDomain.BaseDirectory;
+            }
+            return Path.Combine(folder, "FTKiosk.cfg");
+        }
 
         public static void Run(string serverName, params Func<Form, bool>[] steps)
         {
+            byte[] machine = File.Exists(ConfigFile) ? File.ReadAllBytes(ConfigFile) : null;
             var setup = new AppDomainSetup
             {
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
@@ -40,6 +67,9 @@ namespace KioskTests
             AppDomain domain = AppDomain.CreateDomain("kiosk", null, setup);
             try
             {
+                File.Delete(ConfigFile);
+                if( Config != null )
+                    File.WriteAllText(ConfigFile, Config);
                 domain.SetData("server", serverName);
                 domain.SetData("steps", steps);
                 domain.DoCallBack(RunHere);
@@ -50,6 +80,10 @@ namespace KioskTests
             finally
             {
                 AppDomain.Unload(domain);
+                Config = File.Exists(ConfigFile) ? File.ReadAllText(ConfigFile) : null;
+                File.Delete(ConfigFile);
+                if( machine != null )
+                    File.WriteAllBytes(ConfigFile, machine);
             }
         }
 

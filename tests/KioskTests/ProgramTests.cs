@@ -16,6 +16,11 @@ namespace KioskTests
 
         private static readonly string Logo = Path.Combine(Path.GetTempPath(), "logo.png");
 
+        public ProgramTests()
+        {
+            Kiosk.Config = null;
+        }
+
         [Fact]
         public void StartLogsReadsAndWritesPreferences()
         {
@@ -31,10 +36,10 @@ namespace KioskTests
                 Assert.Contains("AppData path: " + Kiosk.AppDataPath, reader.ReadToEnd());
 
             // A value changed in the file is read at the next start, and written back at its exit.
-            Assert.Contains("ServerName=localhost:", File.ReadAllText(Kiosk.ConfigFile));
-            File.WriteAllText(Kiosk.ConfigFile, "[Server]\nServerName=from-file\n");
+            Assert.Contains("ServerName=localhost:", Kiosk.Config);
+            Kiosk.Config = "[Server]\nServerName=from-file\n";
             Kiosk.Run(null, f => { Assert.Equal("from-file", Kiosk.Find<TextBox>(f, "txtServer").Text); return Kiosk.Click(f, "butCancel"); });
-            Assert.Contains("ServerName=from-file", File.ReadAllText(Kiosk.ConfigFile));
+            Assert.Contains("ServerName=from-file", Kiosk.Config);
         }
 
         [Fact]
@@ -57,7 +62,7 @@ namespace KioskTests
                     f => Kiosk.CloseMessage(f, "Please specify a server name"),
                     f => Kiosk.ChooseServer(f, "  " + Kiosk.ServerName + "  "),
                     f => { Assert.Equal("SelectTournamentForm", f.GetType().Name); return Kiosk.Click(f, "butCancel"); });
-                Assert.Contains("ServerName=" + server.Name + Environment.NewLine, File.ReadAllText(Kiosk.ConfigFile));
+                Assert.Contains("ServerName=" + server.Name + Environment.NewLine, Kiosk.Config);
             }
         }
 
