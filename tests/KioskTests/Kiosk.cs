@@ -58,6 +58,8 @@ namespace KioskTests
 
         public static void Run(string serverName, params Func<Form, bool>[] steps)
         {
+            // Screens made in the test's own domain open the kiosk's log and hold it: close it there.
+            log4net.LogManager.Shutdown();
             byte[] machine = File.Exists(ConfigFile) ? File.ReadAllBytes(ConfigFile) : null;
             var setup = new AppDomainSetup
             {
