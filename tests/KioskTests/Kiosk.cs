@@ -32,7 +32,7 @@ namespace KioskTests
         /// The preferences file in the data folder that the kiosk picks, where the machine's own file
         /// is kept aside while a run uses it.
         /// </summary>
-        private static readonly string ConfigFile = DataFolder();
+        private static readonly string ConfigFile = KioskConfigFile();
 
         /// <summary>
         /// The preferences that the next run starts from (null for no file), and after a run, those
@@ -40,7 +40,7 @@ namespace KioskTests
         /// </summary>
         public static string Config { get; set; }
 
-        private static string DataFolder()
+        private static string KioskConfigFile()
         {
             Version ver = typeof(FTKiosk.MainForm).Assembly.GetName().Version;
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
