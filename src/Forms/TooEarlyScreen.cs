@@ -26,7 +26,7 @@ namespace FTKiosk.Forms
          SetImage(Resources.Warning);
          // Custom s_message text may use only {0} (event name) and {1} (opening time); a higher
          // placeholder index makes string.Format throw.
-         SetMessages((string.Format(s_message, EventNameBuilder.BuildEventName(res), res.RegOpenTime)), s_subMessage);
+         SetMessages(string.Format(s_message, EventNameBuilder.BuildEventName(res), res.RegOpenTime), s_subMessage);
 
          base.Initialize(res);
 
